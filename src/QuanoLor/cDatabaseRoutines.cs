@@ -156,9 +156,8 @@ namespace QuanoLor
             string fileName = FileName;
             if (JukeboxPlus)
             {
-                // This prefix uses backslashes, so "Alien" becomes "\\data\Alien", which does not
-                // equal the "//data/Alien" stored on insert.
-                fileName = @"\\data\" + fileName;
+                // The same prefix as InsertFileToDB, so "Alien" becomes "//data/Alien".
+                fileName = "//data/" + fileName;
             }
             string targetFile = System.IO.Path.Combine(JukeboxLocation, "Mede8er.db");
 

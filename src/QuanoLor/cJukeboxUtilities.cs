@@ -342,7 +342,7 @@ namespace QuanoLor
         public static void DeleteMovie(string MovieDir, string JukeboxPath, bool JukeboxPlus)
         {
 
-            cDatabaseRoutines.DeleteFileFromDb(MovieDir, JukeboxPath, JukeboxPlus);
+            cDatabaseRoutines.DeleteFileFromDb(new DirectoryInfo(MovieDir).Name, JukeboxPath, JukeboxPlus);
 
             if (File.Exists(Path.Combine(MovieDir, @"about.jpg")))
             {
@@ -955,6 +955,7 @@ namespace QuanoLor
         public static void AddFilmToJukeBox(cFilmXML film, cJukeboxLocation jukebox, cFilmshare movieShare)
         {
             //Copies film data to the jukebox folder - make sure no gui components reference in here so we canthread nicely!
+            string originalGenres = film.Genres;
             CopyFilmToJukebox_V2(film, jukebox, movieShare); //Adds stuff automatically and for jukebox+ in the data folder
                       
             //Set the watched tag if necessary
@@ -979,6 +980,8 @@ namespace QuanoLor
             }
 
             cDatabaseRoutines.InsertFileToDB(film, jukebox.JukeboxPath, jukebox.JukeboxPlus);
+            // The same film goes on to the next jukebox, which tags its own genres afresh.
+            film.Genres = originalGenres;
 
             if (JukeBoxXMLRoutines.GetNewJPG())
             {

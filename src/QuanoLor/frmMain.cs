@@ -361,7 +361,7 @@ namespace QuanoLor
                     {
                         if (film.Watched == false)
                         {
-                            cJukeboxUtilities.FlagAsUnWatched(film, unwatchedGenre);
+                            cJukeboxUtilities.FlagAsUnwatched(film, unwatchedGenre, new System.IO.FileInfo(film.XMLPathAndName).DirectoryName);
                         }
                     }
 
