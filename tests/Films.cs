@@ -61,7 +61,7 @@ namespace QuanoLor.Tests
         }
 
         /// <summary>
-        /// Dates a folder back: Mono reads a file's creation time as the older of its change and
+        /// Dates a file or folder back: Mono reads its creation time as the older of its change and
         /// write times.
         /// </summary>
         public static void Age(string path, int days)
