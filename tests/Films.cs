@@ -25,6 +25,14 @@ namespace QuanoLor.Tests
             File.Delete(Path.Combine(Application.StartupPath, "JukeBox.xml"));
         }
 
+        /// <summary>
+        /// What "mono QuanoLor.exe -auto" runs.
+        /// </summary>
+        public static void RunUnattended()
+        {
+            typeof(frmMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-auto" } });
+        }
+
         public static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "quanolor-" + Guid.NewGuid().ToString("N"));

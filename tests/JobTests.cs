@@ -16,11 +16,6 @@ namespace QuanoLor.Tests
         private static readonly string[] OptionBoxes = { "chkSetUnwatchedGenre", "chkNewGenre", "chkNewFilmGraphic",
             "chkThumbgen", "chkCopyWatchedFile", "chkPlot", "chkDirector" };
 
-        private static void RunUnattended()
-        {
-            // What "mono QuanoLor.exe -auto" runs.
-            typeof(frmMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-auto" } });
-        }
 
         /// <summary>
         /// A share holding Alien (unwatched) and Brazil (watched), a plain and a Jukebox+ jukebox,
@@ -162,7 +157,7 @@ namespace QuanoLor.Tests
             string[] folders = TwoFilmsTwoJukeboxes();
             string plain = folders[1], plus = folders[2];
 
-            RunUnattended();
+            Films.RunUnattended();
 
             Assert.True(File.Exists(Path.Combine(plain, "Alien", "about.jpg")));
             Assert.True(File.Exists(Path.Combine(plus, "data", "Brazil", "folder.jpg")));
@@ -177,7 +172,7 @@ namespace QuanoLor.Tests
         {
             string[] folders = TwoFilmsTwoJukeboxes();
             string plus = folders[2];
-            RunUnattended();
+            Films.RunUnattended();
             cDatabaseRoutines.DeleteAllMoviesFromDb(plus);
 
             using (frmMain form = new frmMain(new string[0]))
@@ -216,7 +211,7 @@ namespace QuanoLor.Tests
         {
             string[] folders = TwoFilmsTwoJukeboxes();
             string share = folders[0], plain = folders[1], plus = folders[2];
-            RunUnattended();
+            Films.RunUnattended();
             Directory.Delete(Path.Combine(share, "Alien"), true);
 
             using (frmMain form = new frmMain(new string[0]))

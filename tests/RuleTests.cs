@@ -19,10 +19,6 @@ namespace QuanoLor.Tests
             return path;
         }
 
-        private static void RunUnattended()
-        {
-            typeof(frmMain).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "-auto" } });
-        }
 
         [Fact]
         public void ValidateXMLTellsAFilmXmlOfTheFormInUse()
@@ -108,7 +104,7 @@ namespace QuanoLor.Tests
             Films.Age(old, 30);
             Films.Age(Path.Combine(jukebox, "data", "Brazil", "about.jpg"), 30);
 
-            RunUnattended();
+            Films.RunUnattended();
 
             Assert.True(File.Exists(Path.Combine(jukebox, "data", "Alien", "about.jpg")));
             Assert.False(Directory.Exists(Path.Combine(jukebox, "data", "Brazil")));
@@ -132,7 +128,7 @@ namespace QuanoLor.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "new.png"),
                 Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "new.png"), true);
 
-            RunUnattended();
+            Films.RunUnattended();
 
             Assert.Equal(new Dictionary<string, string> { { "Alien", "New/Horror" }, { "Brazil", "Horror" } }, Films.Rows(jukebox));
             using (Image cover = Image.FromFile(Path.Combine(jukebox, "Alien", "folder.jpg")))
