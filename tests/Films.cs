@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 
 namespace QuanoLor.Tests
@@ -106,13 +108,36 @@ namespace QuanoLor.Tests
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + Path.Combine(jukebox, "Mede8er.db")))
             {
                 connection.Open();
-                SQLiteDataReader reader = new SQLiteCommand("select Folder, Genre from MovieData", connection).ExecuteReader();
-                while (reader.Read())
+                using (SQLiteCommand command = new SQLiteCommand("select Folder, Genre from MovieData", connection))
+                using (SQLiteDataReader reader = command.ExecuteReader())
                 {
-                    rows.Add(reader.GetString(0), reader.GetString(1));
+                    while (reader.Read())
+                    {
+                        rows.Add(reader.GetString(0), reader.GetString(1));
+                    }
                 }
             }
             return rows;
+        }
+
+        [DllImport("libc")]
+        private static extern IntPtr readlink(string path, byte[] buffer, IntPtr size);
+
+        /// <summary>
+        /// Whether this process still holds the file open, read from /proc/self/fd.
+        /// </summary>
+        public static bool IsOpen(string file)
+        {
+            byte[] buffer = new byte[4096];
+            foreach (string handle in Directory.GetFiles("/proc/self/fd"))
+            {
+                int length = (int)readlink(handle, buffer, (IntPtr)buffer.Length);
+                if (length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == file)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         public static T Control<T>(object form, string name)

@@ -213,13 +213,17 @@ namespace QuanoLor.Tests
             string share = folders[0], plain = folders[1], plus = folders[2];
             Films.RunUnattended();
             Directory.Delete(Path.Combine(share, "Alien"), true);
+            // A jukebox of films put there by hand, with no Mede8er.db yet.
+            string manual = Films.NewFolder();
+            Films.MakeFilm(manual, "Clue");
+            Films.AddJukebox(manual, manual: true);
 
             using (frmMain form = new frmMain(new string[0]))
             {
                 form.Show();
                 Films.Call(form, "cmdOrphanedFilms_Click");
                 ListView lvOutput = Films.Control<ListView>(form, "lvOutput");
-                Assert.Equal(new[] { "Alien", "Alien" }, lvOutput.Items.Cast<ListViewItem>().Select(item => item.Text));
+                Assert.Equal(new[] { "Alien", "Alien", "Clue" }, lvOutput.Items.Cast<ListViewItem>().Select(item => item.Text));
                 Assert.True(Films.Control<Button>(form, "cmdDeleteMovie").Visible);
 
                 while (lvOutput.Items.Count > 0)
@@ -233,6 +237,8 @@ namespace QuanoLor.Tests
             Assert.False(Directory.Exists(Path.Combine(plus, "data", "Alien")));
             Assert.Equal(new[] { "Brazil" }, Films.Rows(plain).Keys);
             Assert.Equal(new[] { "//data/Brazil" }, Films.Rows(plus).Keys);
+            Assert.False(Directory.Exists(Path.Combine(manual, "Clue")));
+            Assert.False(File.Exists(Path.Combine(manual, "Mede8er.db")));
         }
     }
 }

@@ -118,6 +118,8 @@ namespace QuanoLor.Tests
             string share = Films.NewFolder(), jukebox = Films.NewFolder();
             Films.MakeFilm(share, "Alien");
             Films.Age(Films.MakeFilm(share, "Brazil"), 30);
+            // A new film without the optional folder.jpg has no cover to badge.
+            File.Delete(Path.Combine(Films.MakeFilm(share, "Clue"), "folder.jpg"));
             Films.AddShare(share);
             Films.AddJukebox(jukebox);
             JukeBoxXMLRoutines.SetNewGenreFlag(true);
@@ -130,13 +132,16 @@ namespace QuanoLor.Tests
 
             Films.RunUnattended();
 
-            Assert.Equal(new Dictionary<string, string> { { "Alien", "New/Horror" }, { "Brazil", "Horror" } }, Films.Rows(jukebox));
+            Assert.Equal(new Dictionary<string, string> { { "Alien", "New/Horror" }, { "Brazil", "Horror" }, { "Clue", "New/Horror" } }, Films.Rows(jukebox));
             using (Image cover = Image.FromFile(Path.Combine(jukebox, "Alien", "folder.jpg")))
             {
                 Assert.Equal(160, cover.Width);
             }
             Assert.True(File.Exists(Path.Combine(jukebox, "Alien", "folder.med")));
             Assert.False(File.Exists(Path.Combine(jukebox, "Brazil", "folder.med")));
+            Assert.False(File.Exists(Path.Combine(jukebox, "Clue", "folder.jpg")));
+            // The run, the new film refresh among it, leaves Mede8er.db closed.
+            Assert.False(Films.IsOpen(Path.Combine(jukebox, "Mede8er.db")));
         }
     }
 }

@@ -22,18 +22,19 @@ namespace QuanoLor
             string targetFile = System.IO.Path.Combine(jukeBoxPath, "Mede8er.db");
             if (File.Exists(targetFile))
             {
-                SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
-                sqlite_conn.Open();
+                using (SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;"))
+                using (SQLiteCommand sqlite_cmd = new SQLiteCommand())
+                {
+                    sqlite_conn.Open();
 
-                SQLiteCommand sqlite_cmd = new SQLiteCommand();
-
-                // Matches the Folder text exactly, so a stored value with the "//data/" prefix
-                // only changes if oldFilmName carries that prefix too.
-                sqlite_cmd.CommandText = "update MovieData set Folder = :newFolder where Folder = :oldFolder";
-                sqlite_cmd.Parameters.Add("newFolder", DbType.String).Value = newFilmName;
-                sqlite_cmd.Parameters.Add("oldFolder", DbType.String).Value = oldFilmName;
-                sqlite_cmd.Connection = sqlite_conn;
-                sqlite_cmd.ExecuteNonQuery();
+                    // Matches the Folder text exactly, so a stored value with the "//data/" prefix
+                    // only changes if oldFilmName carries that prefix too.
+                    sqlite_cmd.CommandText = "update MovieData set Folder = :newFolder where Folder = :oldFolder";
+                    sqlite_cmd.Parameters.Add("newFolder", DbType.String).Value = newFilmName;
+                    sqlite_cmd.Parameters.Add("oldFolder", DbType.String).Value = oldFilmName;
+                    sqlite_cmd.Connection = sqlite_conn;
+                    sqlite_cmd.ExecuteNonQuery();
+                }
             }
         }
 
@@ -71,62 +72,79 @@ namespace QuanoLor
         public static void InsertFileToDB(cFilmXML newFilmXML, string JukeboxLocation, bool JukeboxPlus)
         {
             string targetFile = System.IO.Path.Combine(JukeboxLocation, "Mede8er.db");
-            SQLiteConnection sqlite_conn;
+            SQLiteConnection sqlite_conn = null;
 
-            // A file that exists but has no MovieData table is not repaired here, and the delete
-            // below then fails.
-            if (!File.Exists(targetFile))
+            try
             {
-                SQLiteConnection.CreateFile(targetFile);
+                // A file that exists but has no MovieData table is not repaired here, and the delete
+                // below then fails.
+                if (!File.Exists(targetFile))
+                {
+                    SQLiteConnection.CreateFile(targetFile);
 
-                sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
-                sqlite_conn.Open();
+                    sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
+                    sqlite_conn.Open();
 
-                string createString = "CREATE TABLE MovieData (HashCode TEXT, " +
-                                                                "Genre TEXT, " +
-                                                                "Year TEXT, " +
-                                                                "Rating TEXT, " +
-                                                                "Folder TEXT, " +
-                                                                "Timestamp TEXT)";
+                    string createString = "CREATE TABLE MovieData (HashCode TEXT, " +
+                                                                    "Genre TEXT, " +
+                                                                    "Year TEXT, " +
+                                                                    "Rating TEXT, " +
+                                                                    "Folder TEXT, " +
+                                                                    "Timestamp TEXT)";
 
-                SQLiteCommand sqlite_cmd = new SQLiteCommand(createString, sqlite_conn);
-                sqlite_cmd.ExecuteNonQuery();
+                    using (SQLiteCommand sqlite_cmd = new SQLiteCommand(createString, sqlite_conn))
+                    {
+                        sqlite_cmd.ExecuteNonQuery();
+                    }
+                }
+                else
+                {
+                    //database exists
+                    sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
+                    sqlite_conn.Open();
+
+                    // Deleting the old row before inserting keeps one row per hash, because the table
+                    // has no unique key to enforce it.
+                    string deleteString = "delete from MovieData where HashCode = :hashCode";
+                    using (SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn))
+                    {
+                        // A null hash is stored and matched as an empty string, so every film without a
+                        // hash replaces the previous one.
+                        sqlite_cmd3.Parameters.Add("hashCode", DbType.String).Value = newFilmXML.Hashcode ?? "";
+                        sqlite_cmd3.ExecuteNonQuery();
+                    }
+                }
+
+                string filmName = newFilmXML.FilmDirectory;
+
+                if (JukeboxPlus)
+                {
+                    // For example, folder "Alien" is stored as "//data/Alien".
+                    filmName = "//data/" + filmName;
+                }
+
+                //write data
+                string insertString = "insert into MovieData (HashCode, Genre, Year, Rating, Folder, Timestamp) values " +
+                    "(:hashCode, :genre, :year, :rating, :folder, :timestamp)";
+                using (SQLiteCommand sqlite_cmd2 = new SQLiteCommand(insertString, sqlite_conn))
+                {
+                    sqlite_cmd2.Parameters.Add("hashCode", DbType.String).Value = newFilmXML.Hashcode ?? "";
+                    sqlite_cmd2.Parameters.Add("genre", DbType.String).Value = newFilmXML.Genres ?? "";
+                    sqlite_cmd2.Parameters.Add("year", DbType.String).Value = newFilmXML.YearMade ?? "";
+                    sqlite_cmd2.Parameters.Add("rating", DbType.String).Value = newFilmXML.Rating ?? "";
+                    sqlite_cmd2.Parameters.Add("folder", DbType.String).Value = filmName ?? "";
+                    sqlite_cmd2.Parameters.Add("timestamp", DbType.String).Value = newFilmXML.Timestamp ?? "";
+                    sqlite_cmd2.ExecuteNonQuery();
+                }
             }
-            else
+            finally
             {
-                //database exists
-                sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
-                sqlite_conn.Open();
-
-                // Deleting the old row before inserting keeps one row per hash, because the table
-                // has no unique key to enforce it.
-                string deleteString = "delete from MovieData where HashCode = :hashCode";
-                SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn);
-                // A null hash is stored and matched as an empty string, so every film without a
-                // hash replaces the previous one.
-                sqlite_cmd3.Parameters.Add("hashCode", DbType.String).Value = newFilmXML.Hashcode ?? "";
-                sqlite_cmd3.ExecuteNonQuery();
+                // Closes the file, whether or not a command threw.
+                if (sqlite_conn != null)
+                {
+                    sqlite_conn.Dispose();
+                }
             }
-
-            string filmName = newFilmXML.FilmDirectory;
-
-            if (JukeboxPlus)
-            {
-                // For example, folder "Alien" is stored as "//data/Alien".
-                filmName = "//data/" + filmName;
-            }
-
-            //write data
-            string insertString = "insert into MovieData (HashCode, Genre, Year, Rating, Folder, Timestamp) values " +
-                "(:hashCode, :genre, :year, :rating, :folder, :timestamp)";
-            SQLiteCommand sqlite_cmd2 = new SQLiteCommand(insertString, sqlite_conn);
-            sqlite_cmd2.Parameters.Add("hashCode", DbType.String).Value = newFilmXML.Hashcode ?? "";
-            sqlite_cmd2.Parameters.Add("genre", DbType.String).Value = newFilmXML.Genres ?? "";
-            sqlite_cmd2.Parameters.Add("year", DbType.String).Value = newFilmXML.YearMade ?? "";
-            sqlite_cmd2.Parameters.Add("rating", DbType.String).Value = newFilmXML.Rating ?? "";
-            sqlite_cmd2.Parameters.Add("folder", DbType.String).Value = filmName ?? "";
-            sqlite_cmd2.Parameters.Add("timestamp", DbType.String).Value = newFilmXML.Timestamp ?? "";
-            sqlite_cmd2.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -139,17 +157,21 @@ namespace QuanoLor
             if (File.Exists(targetFile))
             {
                 //database exists
-                SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
-                sqlite_conn.Open();
+                using (SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;"))
+                {
+                    sqlite_conn.Open();
 
-                string deleteString = "delete from MovieData";
-                SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn);
-                sqlite_cmd3.ExecuteNonQuery();
+                    string deleteString = "delete from MovieData";
+                    using (SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn))
+                    {
+                        sqlite_cmd3.ExecuteNonQuery();
+                    }
+                }
             }
         }
 
         /// <summary>
-        /// Unlike the other methods, this does not check that the file exists before opening it.
+        /// Skips a missing file, so deleting a film never creates the database.
         /// </summary>
         public static void DeleteFileFromDb(string FileName, string JukeboxLocation, bool JukeboxPlus)
         {
@@ -161,13 +183,20 @@ namespace QuanoLor
             }
             string targetFile = System.IO.Path.Combine(JukeboxLocation, "Mede8er.db");
 
-            SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;");
-            sqlite_conn.Open();
+            if (File.Exists(targetFile))
+            {
+                using (SQLiteConnection sqlite_conn = new SQLiteConnection("Data Source=" + targetFile + ";Version=3;"))
+                {
+                    sqlite_conn.Open();
 
-            string deleteString = "delete from MovieData where Folder = :folder";
-            SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn);
-            sqlite_cmd3.Parameters.Add("folder", DbType.String).Value = fileName ?? "";
-            sqlite_cmd3.ExecuteNonQuery();
+                    string deleteString = "delete from MovieData where Folder = :folder";
+                    using (SQLiteCommand sqlite_cmd3 = new SQLiteCommand(deleteString, sqlite_conn))
+                    {
+                        sqlite_cmd3.Parameters.Add("folder", DbType.String).Value = fileName ?? "";
+                        sqlite_cmd3.ExecuteNonQuery();
+                    }
+                }
+            }
         }
 
 

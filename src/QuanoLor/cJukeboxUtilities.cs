@@ -614,56 +614,61 @@ namespace QuanoLor
                 if (newGenre != "")
                 {
                     sqlCheckNew = "select * from MovieData where Genre like :NewGenre";
-                    m_dbConnection = new SQLiteConnection("Data Source=" + dbpath + ";Version=3;");
-                    m_dbConnection.Open();
-
-                    SQLiteCommand command = new SQLiteCommand();
-                    command.CommandText = sqlCheckNew;
-                    // The pattern is a LIKE substring match, so any genre containing the new-genre
-                    // text also matches.
-                    command.Parameters.Add("NewGenre", System.Data.DbType.String).Value = "%" + newGenre + "%";
-                    command.Connection = m_dbConnection;
-                    SQLiteDataReader reader = command.ExecuteReader();
-
-                    while (reader.Read())
+                    using (m_dbConnection = new SQLiteConnection("Data Source=" + dbpath + ";Version=3;"))
+                    using (SQLiteCommand command = new SQLiteCommand())
                     {
-                        string movieDirectoryName = jukeboxPath + "\\" + reader["Folder"].ToString();
-                        movieDirectoryName.Replace("/", "\\");
-                        movieDirectoryName.Replace(@"\\", @"\");
+                        m_dbConnection.Open();
 
-                        DateTime imageCreationTime = File.GetCreationTime(Path.Combine(movieDirectoryName, @"about.jpg"));
-
-                        // Uses > rather than <, so a film exactly days old is left tagged.
-                        if ((currentTime - imageCreationTime).Days > days)
+                        command.CommandText = sqlCheckNew;
+                        // The pattern is a LIKE substring match, so any genre containing the new-genre
+                        // text also matches.
+                        command.Parameters.Add("NewGenre", System.Data.DbType.String).Value = "%" + newGenre + "%";
+                        command.Connection = m_dbConnection;
+                        using (SQLiteDataReader reader = command.ExecuteReader())
                         {
-                            string oldGenre = reader["Genre"].ToString();
-                            // Removing the tag can leave "//" or a leading "/", for example
-                            // "New/Drama" becomes "/Drama". The next steps tidy that up to
-                            // "Drama".
-                            oldGenre = oldGenre.Replace(newGenre, "");
-                            oldGenre = oldGenre.Replace("//", "/");
-                            oldGenre = oldGenre.Replace("  ", " ");
-                            if (oldGenre.Length > 1)
+                            while (reader.Read())
                             {
-                                if (oldGenre.Substring(0, 1) == "/")
+                                string movieDirectoryName = jukeboxPath + "\\" + reader["Folder"].ToString();
+                                movieDirectoryName.Replace("/", "\\");
+                                movieDirectoryName.Replace(@"\\", @"\");
+
+                                DateTime imageCreationTime = File.GetCreationTime(Path.Combine(movieDirectoryName, @"about.jpg"));
+
+                                // Uses > rather than <, so a film exactly days old is left tagged.
+                                if ((currentTime - imageCreationTime).Days > days)
                                 {
-                                    oldGenre = oldGenre.Substring(1, oldGenre.Length - 1);
+                                    string oldGenre = reader["Genre"].ToString();
+                                    // Removing the tag can leave "//" or a leading "/", for example
+                                    // "New/Drama" becomes "/Drama". The next steps tidy that up to
+                                    // "Drama".
+                                    oldGenre = oldGenre.Replace(newGenre, "");
+                                    oldGenre = oldGenre.Replace("//", "/");
+                                    oldGenre = oldGenre.Replace("  ", " ");
+                                    if (oldGenre.Length > 1)
+                                    {
+                                        if (oldGenre.Substring(0, 1) == "/")
+                                        {
+                                            oldGenre = oldGenre.Substring(1, oldGenre.Length - 1);
+                                        }
+                                    }
+
+                                    using (SQLiteCommand updCommand = new SQLiteCommand())
+                                    {
+                                        // The update runs on the same connection while the reader is still
+                                        // open, matching rows by HashCode.
+                                        updCommand.CommandText = @"update MovieData set Genre = :Genre where HashCode = :Hash";
+                                        updCommand.Parameters.Add("Genre", System.Data.DbType.String).Value = oldGenre;
+                                        updCommand.Parameters.Add("Hash", System.Data.DbType.String).Value = reader["HashCode"].ToString();
+
+                                        updCommand.Connection = m_dbConnection;
+                                        updCommand.ExecuteNonQuery();
+                                    }
+
+                                    RestoreFolderJPG(movieDirectoryName);
                                 }
+
                             }
-
-                            SQLiteCommand updCommand = new SQLiteCommand();
-                            // The update runs on the same connection while the reader is still
-                            // open, matching rows by HashCode.
-                            updCommand.CommandText = @"update MovieData set Genre = :Genre where HashCode = :Hash";
-                            updCommand.Parameters.Add("Genre", System.Data.DbType.String).Value = oldGenre;
-                            updCommand.Parameters.Add("Hash", System.Data.DbType.String).Value = reader["HashCode"].ToString();
-
-                            updCommand.Connection = m_dbConnection;
-                            updCommand.ExecuteNonQuery();
-
-                            RestoreFolderJPG(movieDirectoryName);
                         }
-
                     }
 
                 }
@@ -680,12 +685,14 @@ namespace QuanoLor
         }
 
         /// <summary>
-        /// Badges the cover only when new.png sits beside the executable. The original folder.jpg
-        /// is kept as folder.med, and RestoreFolderJPG copies it back.
+        /// Badges the cover only when new.png sits beside the executable and the film has a
+        /// folder.jpg. The original folder.jpg is kept as folder.med, and RestoreFolderJPG copies
+        /// it back.
         /// </summary>
         public static void NewFolderJPG(string destinationDir)
         {
-            if (System.IO.File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "new.png")))
+            if (System.IO.File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "new.png"))
+                && System.IO.File.Exists(Path.Combine(destinationDir, "folder.jpg")))
             {
                 System.IO.File.Copy(Path.Combine(destinationDir, "folder.jpg"), Path.Combine(destinationDir, "folder.med"), true);
                 Double w = 0;
@@ -733,10 +740,12 @@ namespace QuanoLor
                     var test = e.Message;
                     // Any failure to load the cover abandons the badge, leaving folder.med and the
                     // unchanged folder.jpg.
+                    srcNew.Dispose();
                     return;
                 }
 
 
+                using (srcNew)
                 using (src)
                 {
                     // make a bitmap first, this will be as per the size specified regardless of src or overlay
