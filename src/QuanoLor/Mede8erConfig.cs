@@ -124,9 +124,8 @@ namespace QuanoLor
                         mede8Path = mede8Path.Replace(":", "");
 
                         mede8Path = "nfs://" + mede8Path + ":";
-                        NFSIPAddress = mede8Path + NFSIPAddress;
 
-                        lvOutput.Items.Add(NFSIPAddress);
+                        lvOutput.Items.Add(mede8Path + NFSIPAddress);
 
                     }
 
@@ -202,14 +201,16 @@ namespace QuanoLor
 
             // This socket binds local port 1186 just to send the broadcast. It has to be closed
             // before the receiving client below binds the same port.
-            UdpClient uc = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
-            uc.EnableBroadcast = true;
+            using (UdpClient uc = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork))
+            {
+                uc.EnableBroadcast = true;
 
-            IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
 
-            uc.Connect(ep);
-            uc.Send(senddata, senddata.Length);
-            uc.Close();
+                uc.Connect(ep);
+                uc.Send(senddata, senddata.Length);
+                uc.Close();
+            }
 
             // there could be more than one Mede8er
             // only the first Mede8er that responds will be used
@@ -327,6 +328,7 @@ namespace QuanoLor
                     string mede8erConfigPath = SearchForConfigFile();
                     if (mede8erConfigPath != "")
                     {
+                        lvOutput.Items.Clear();
                         ParseConfigFile(mede8erConfigPath);
                         ShowMede8erShares();
                     }
@@ -341,8 +343,8 @@ namespace QuanoLor
             {
                 if (share != "IPC$")
                 {
-                    // Share entries are appended after the parsed storage paths. The list is never
-                    // cleared, so pressing Locate again adds duplicates.
+                    // Share entries are appended after the parsed storage paths. Locate clears the
+                    // list first, so pressing it again lists each entry once.
                     lvOutput.Items.Add("storage_label://" + share);
                 }
             }

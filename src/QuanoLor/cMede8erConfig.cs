@@ -25,15 +25,17 @@ namespace QuanoLor
             string ip = "";
 
             Byte[] sendBytes = Encoding.ASCII.GetBytes(broadcast);
-            UdpClient listener = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
-            listener.EnableBroadcast = true;
-            IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
-            listener.Connect(ep);
-            //Do Knock
-            listener.Send(sendBytes, sendBytes.Length);
-            // The sending socket is closed before the receiving one binds the same port, since
-            // both use 1186.
-            listener.Close();
+            using (UdpClient listener = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork))
+            {
+                listener.EnableBroadcast = true;
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+                listener.Connect(ep);
+                //Do Knock
+                listener.Send(sendBytes, sendBytes.Length);
+                // The sending socket is closed before the receiving one binds the same port, since
+                // both use 1186.
+                listener.Close();
+            }
 
             IPEndPoint groupEP = new IPEndPoint(IPAddress.Any, 0);
             UdpClient Listener = new UdpClient(int.Parse("1186"));

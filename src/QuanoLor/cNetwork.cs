@@ -110,10 +110,10 @@ namespace QuanoLor
 
                         shares.Push(info.shi0_netname);
 
-                        // ToInt32 truncates pointers in a 64-bit process, so stepping through
-                        // entries this way assumes a 32-bit process.
-                        ptrStart = new IntPtr(ptrStart.ToInt32() + StructSize);
+                        // ToInt64 holds a pointer in a 32-bit or a 64-bit process.
+                        ptrStart = new IntPtr(ptrStart.ToInt64() + StructSize);
                     }
+                    NetApiBufferFree(lpBuffer);
                     break;
                 case NET_API_STATUS.ERROR_MORE_DATA:
                     NetApiBufferFree(lpBuffer);

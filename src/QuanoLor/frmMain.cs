@@ -62,11 +62,13 @@ namespace QuanoLor
                 }
             }
 
-            StartProcessing();
-            MessageBox.Show("Your jukbox has been created/updated. Make sure you add it to your favourites on the Mede8er");
+            if (StartProcessing())
+            {
+                MessageBox.Show("Your jukbox has been created/updated. Make sure you add it to your favourites on the Mede8er");
+            }
         }
 
-        private void StartProcessing()
+        private bool StartProcessing()
         {
             //collect relevant xml data to process from xml.
             List<cJukeboxLocation> jukebox = JukeBoxXMLRoutines.GetJukeBoxEntries();
@@ -74,7 +76,7 @@ namespace QuanoLor
             if (jukebox.Count == 0)
             {
                 MessageBox.Show("You need to define a location for your jukebox");
-                return;
+                return false;
             }
 
             List<cFilmshare> filmShares = JukeBoxXMLRoutines.GetFilmshares();
@@ -82,7 +84,7 @@ namespace QuanoLor
             if (filmShares.Count == 0)
             {
                 MessageBox.Show("You need to setup at least 1 movie location");
-                return;
+                return false;
             }
 
             this.Cursor = Cursors.WaitCursor;
@@ -176,6 +178,7 @@ namespace QuanoLor
 
             //finally reset the cursor to normal.
             this.Cursor = Cursors.Default;
+            return true;
         }
 
         private void CleanNewMoviesJukebox(string JukeboxPath, int Days, bool JukeboxPlus)
@@ -536,6 +539,7 @@ namespace QuanoLor
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -547,6 +551,8 @@ namespace QuanoLor
             }
             catch (Exception ex)
             {
+                nfj.Dispose();
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -564,13 +570,18 @@ namespace QuanoLor
             }
             catch (Exception ex)
             {
+                nfj.Dispose();
+                bluray_background.Dispose();
+                MessageBox.Show(ex.Message);
                 return;
             }
 
 
             if (bluray == true)
             {
-                // The using block disposes the loaded background when drawing ends.
+                // The using blocks dispose the loaded images when drawing ends.
+                using (nfj)
+                using (folderJPG)
                 using (Image image = bluray_background)
                 using (Bitmap bitmap = new Bitmap(iFolderWidth, iFolderHeight))
                 using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -591,12 +602,15 @@ namespace QuanoLor
                     }
                     catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
             }
             else
             {
+                using (nfj)
+                using (bluray_background)
                 using (Image image = folderJPG)
                 using (Bitmap bitmap = new Bitmap(iFolderWidth, iFolderHeight))
                 using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -614,7 +628,7 @@ namespace QuanoLor
                     }
                     catch (Exception ex)
                     {
-
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
