@@ -199,45 +199,44 @@ namespace QuanoLor
             string toSend = "hello thisis Med8erJukebox";
             Byte[] senddata = Encoding.ASCII.GetBytes(toSend);
 
-            // This socket binds local port 1186 just to send the broadcast. It has to be closed
-            // before the receiving client below binds the same port.
-            using (UdpClient uc = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork))
-            {
-                uc.EnableBroadcast = true;
-
-                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
-
-                uc.Connect(ep);
-                uc.Send(senddata, senddata.Length);
-                uc.Close();
-            }
-
             // there could be more than one Mede8er
             // only the first Mede8er that responds will be used
 
             //if this fails with a time out - make sure your router isn't interfering with broadcasting.
             IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
-            // Listens on port 1186 for the first reply. With several players on the network, only
-            // the first one to answer is used.
-            UdpClient recUDP = new UdpClient(int.Parse("1186"));
+            // One socket on port 1186 sends the broadcast and listens for the first reply, so it is
+            // bound before a player can answer. With several players on the network, only the
+            // first one to answer is used.
+            UdpClient recUDP = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
 
             // stop this UDP thing from hanging - time out after 5 seconds
             recUDP.Client.ReceiveTimeout = 5000;
 
             try
             {
+                recUDP.EnableBroadcast = true;
+
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+
+                recUDP.Send(senddata, senddata.Length, ep);
+
                 // Returns the UDP datagram that was sent by the remote host.
          
                 Byte[] recvData;
-                // remoteEP is the IP address of the remote host that sent the datagram. 
-                recvData = recUDP.Receive(ref remoteEP);
-                // ASCII contains the datagram that was sent
-                string response = Encoding.ASCII.GetString(recvData);
+                string response;
+                // remoteEP is the IP address of the remote host that sent the datagram. The socket
+                // also gets its own broadcast back, which is skipped.
+                do
+                {
+                    recvData = recUDP.Receive(ref remoteEP);
+                    // ASCII contains the datagram that was sent
+                    response = Encoding.ASCII.GetString(recvData);
+                } while (response == toSend);
 
                 recUDP.Close();
 
-                // The reply's content is not checked. Any datagram arriving on port 1186 within
-                // the timeout is taken as the player.
+                // Apart from the broadcast itself, the reply's content is not checked. Any other
+                // datagram arriving on port 1186 within the timeout is taken as the player.
                 _Mede8erIP = remoteEP.Address.ToString();
             }
 

@@ -25,25 +25,26 @@ namespace QuanoLor
             string ip = "";
 
             Byte[] sendBytes = Encoding.ASCII.GetBytes(broadcast);
-            using (UdpClient listener = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork))
-            {
-                listener.EnableBroadcast = true;
-                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
-                listener.Connect(ep);
-                //Do Knock
-                listener.Send(sendBytes, sendBytes.Length);
-                // The sending socket is closed before the receiving one binds the same port, since
-                // both use 1186.
-                listener.Close();
-            }
 
             IPEndPoint groupEP = new IPEndPoint(IPAddress.Any, 0);
-            UdpClient Listener = new UdpClient(int.Parse("1186"));
+            // The knock and the reply share one socket on port 1186, bound before the knock goes
+            // out so that a quick reply is not lost.
+            UdpClient Listener = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
             Listener.Client.ReceiveTimeout = 5000;
             try
             {
-                byte[] receivedData = Listener.Receive(ref groupEP);
-                string receivedString = Encoding.ASCII.GetString(receivedData);
+                Listener.EnableBroadcast = true;
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+                //Do Knock
+                Listener.Send(sendBytes, sendBytes.Length, ep);
+                byte[] receivedData;
+                string receivedString;
+                // The socket also gets its own knock back, which is skipped.
+                do
+                {
+                    receivedData = Listener.Receive(ref groupEP);
+                    receivedString = Encoding.ASCII.GetString(receivedData);
+                } while (receivedString == broadcast);
                 Listener.Close();
 
                 ip = groupEP.Address.ToString();
