@@ -629,7 +629,7 @@ namespace QuanoLor
                             while (reader.Read())
                             {
                                 string movieDirectoryName = jukeboxPath + "\\" + reader["Folder"].ToString();
-                                movieDirectoryName.Replace("/", "\\");
+                                movieDirectoryName = movieDirectoryName.Replace("/", "\\");
                                 movieDirectoryName.Replace(@"\\", @"\");
 
                                 DateTime imageCreationTime = File.GetCreationTime(Path.Combine(movieDirectoryName, @"about.jpg"));
