@@ -48,8 +48,6 @@ namespace QuanoLor
             // SHARES ARE LOCATED IN <STORAGE>...</STORAGE> TAGS
             string[] lines = System.IO.File.ReadAllLines(config);
 
-            Match m;
-
             foreach (string l in lines)
             {
                // Lines are matched only when the tag starts at column zero. Indented tags never
@@ -68,9 +66,8 @@ namespace QuanoLor
                     // for normal unix paths - if the line contains /tmp/ then it is a directory we can add to the listview
                     foreach (Match match in Regex.Matches(l, "CDATA\\[/tmp(.*?)>"))
                     {
-                        m = match as Match;
                         //  this will display the added SMB shares
-                        string mede8Path = m.ToString();
+                        string mede8Path = match.ToString();
                         if (mede8Path.StartsWith(@"CDATA[/tmp/netb/mnt"))
                         {
                             // smb
@@ -110,10 +107,7 @@ namespace QuanoLor
 
                     foreach (Match match in Regex.Matches(l, "<d>(.*?)</d>"))
                     {
-
-                        m = match as Match;
-
-                        string mede8Path = m.ToString();
+                        string mede8Path = match.ToString();
                         // Drops the 3-character "<d>" opening tag.
                         mede8Path = mede8Path.Substring(3);
                         // Drops the 4-character "</d>" closing tag.
@@ -207,7 +201,7 @@ namespace QuanoLor
             // One socket on port 1186 sends the broadcast and listens for the first reply, so it is
             // bound before a player can answer. With several players on the network, only the
             // first one to answer is used.
-            UdpClient recUDP = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
+            UdpClient recUDP = new UdpClient(1186, AddressFamily.InterNetwork);
 
             // stop this UDP thing from hanging - time out after 5 seconds
             recUDP.Client.ReceiveTimeout = 5000;
@@ -216,7 +210,7 @@ namespace QuanoLor
             {
                 recUDP.EnableBroadcast = true;
 
-                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, 1186);
 
                 recUDP.Send(senddata, senddata.Length, ep);
 

@@ -996,7 +996,7 @@ namespace QuanoLor
             {
                 // NewFilm is only set when an existing genre was prefixed, so films with an empty
                 // genre never get a badged cover.
-                if ((bool)film.NewFilm)
+                if (film.NewFilm)
                 {
                     string folderName = new FileInfo(film.XMLPathAndName).Directory.Name;
                     string targetDir = jukebox.JukeboxPath + "\\" + @"data";

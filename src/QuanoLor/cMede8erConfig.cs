@@ -29,12 +29,12 @@ namespace QuanoLor
             IPEndPoint groupEP = new IPEndPoint(IPAddress.Any, 0);
             // The knock and the reply share one socket on port 1186, bound before the knock goes
             // out so that a quick reply is not lost.
-            UdpClient Listener = new UdpClient(int.Parse("1186"), AddressFamily.InterNetwork);
+            UdpClient Listener = new UdpClient(1186, AddressFamily.InterNetwork);
             Listener.Client.ReceiveTimeout = 5000;
             try
             {
                 Listener.EnableBroadcast = true;
-                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, int.Parse("1186"));
+                IPEndPoint ep = new IPEndPoint(IPAddress.Broadcast, 1186);
                 //Do Knock
                 Listener.Send(sendBytes, sendBytes.Length, ep);
                 byte[] receivedData;

@@ -202,7 +202,7 @@ namespace QuanoLor
                 if ((dtNow - dtFilmCreated).Days > Days)
                 {
                     //film is as old as the jukebox, delete it, and move on, no need to process this folder any further
-                    path = new System.IO.FileInfo(System.IO.Path.Combine(fileDirectory, "about.jpg")).DirectoryName.ToString();
+                    path = new System.IO.FileInfo(System.IO.Path.Combine(fileDirectory, "about.jpg")).DirectoryName;
                     cJukeboxUtilities.DeleteMovie(path, JukeboxPath, JukeboxPlus);
                     continue;
                 }
