@@ -255,15 +255,13 @@ namespace QuanoLor
 
         public void GetSharesFromMede8er()
         {
-            Stack<string> windowsShares = new Stack<string>();
-            windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
+            Stack<string> windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
             foreach (string share in windowsShares)
             {
                 if (share != "IPC$")
                 {
                     MessageBox.Show("searching: " + share);
-                    Stack<string> HasConfigFile = new Stack<string>();
-                    HasConfigFile = cJukeboxUtilities.GetDirectories(@"\\" + _Mede8erIP + @"\" + share, "mede8er.cfg");
+                    Stack<string> HasConfigFile = cJukeboxUtilities.GetDirectories(@"\\" + _Mede8erIP + @"\" + share, "mede8er.cfg");
                     foreach (string confFile in HasConfigFile)
                     {
                         MessageBox.Show(confFile);
@@ -276,8 +274,7 @@ namespace QuanoLor
 
         private string SearchForConfigFile()
         {
-            Stack<string> windowsShares = new Stack<string>();
-            windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
+            Stack<string> windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
 
             string mede8erSourceConfigFile = "";
 
@@ -292,8 +289,7 @@ namespace QuanoLor
                 // IPC$ is skipped because it is not a file share.
                 if (share != "IPC$")
                 {
-                    Stack<string> HasConfigFile = new Stack<string>();
-                    HasConfigFile = cJukeboxUtilities.GetDirectories(@"\\" + _Mede8erIP + @"\" + share, "mede8er.cfg");
+                    Stack<string> HasConfigFile = cJukeboxUtilities.GetDirectories(@"\\" + _Mede8erIP + @"\" + share, "mede8er.cfg");
                     foreach (string confFile in HasConfigFile)
                     {
                         // Only the first directory returned is used. The file name is appended
@@ -330,8 +326,7 @@ namespace QuanoLor
 
         private void ShowMede8erShares()
         {
-            Stack<string> windowsShares = new Stack<string>();
-            windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
+            Stack<string> windowsShares = cNetwork.EnumNetShares(_Mede8erIP);
             foreach (string share in windowsShares)
             {
                 if (share != "IPC$")

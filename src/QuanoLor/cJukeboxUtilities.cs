@@ -411,7 +411,6 @@ namespace QuanoLor
             // With the day count at zero or less this is never true.
             if ((currentTime - film.ParentDirectoryCreationDate).Days < JukeBoxXMLRoutines.GetNewFilmDays())
             {
-                string originalGenre = film.Genres;
                 // Length > 1 treats a one-character genre as empty, so it is replaced instead of
                 // prefixed.
                 if (film.Genres.Length > 1)
@@ -436,7 +435,6 @@ namespace QuanoLor
         {
             //We're assuming the film is new...
   
-            string originalGenre = film.Genres;
             if (film.Genres.Length > 1)
             {
                 film.Genres = filmGenre + "/" + film.Genres;
@@ -483,7 +481,6 @@ namespace QuanoLor
 
             if ((currentTime - imageCreationTime).Days < JukeBoxXMLRoutines.GetNewFilmDays())
             {
-                string originalGenre = film.Genres;
                 if (film.Genres.Length > 1)
                 {
                     film.Genres = JukeBoxXMLRoutines.GetNewGenre() + "/" + film.Genres;
@@ -504,7 +501,6 @@ namespace QuanoLor
 
         public static void FlagAsUnWatched(cFilmXML film, string watchedGenre)
         {
-            string originalGenre = film.Genres;
             if (film.Genres.Length > 1)
             {
                 film.Genres = watchedGenre + "/" + film.Genres;
@@ -534,7 +530,6 @@ namespace QuanoLor
             if (!film.Watched)
             {
 
-                string originalGenre = film.Genres;
                 if (film.Genres.Length > 1)
                 {
                     film.Genres = watchedGenre + "/" + film.Genres;
@@ -579,7 +574,6 @@ namespace QuanoLor
             if (!film.Watched)
             {
 
-                string originalGenre = film.Genres;
                 if (film.Genres.Length > 1)
                 {
                     film.Genres = JukeBoxXMLRoutines.GetUnwatchedGenre() + "/" + film.Genres;
@@ -709,9 +703,8 @@ namespace QuanoLor
 
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    var test = e.Message;
                     return;
                 }
 
@@ -735,9 +728,8 @@ namespace QuanoLor
                     nw = System.Convert.ToInt16(w);
                     nh = System.Convert.ToInt16(h);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    var test = e.Message;
                     // Any failure to load the cover abandons the badge, leaving folder.med and the
                     // unchanged folder.jpg.
                     srcNew.Dispose();
@@ -765,9 +757,8 @@ namespace QuanoLor
                         {
                             b.Save(Path.Combine(destinationDir, "folder.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);//Also removes the .med
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            var test = e.Message;
                         }
                     }
 

@@ -413,8 +413,7 @@ namespace QuanoLor
                 directories = cJukeboxUtilities.GetDirectories(movieShare.FilesharePath, "about.jpg");
                 foreach (string fileDirectory in directories)
                 {
-                    string path = fileDirectory;
-                    string filmDirName = new System.IO.FileInfo(System.IO.Path.Combine(path, "about.jpg")).Directory.Name;
+                    string filmDirName = new System.IO.FileInfo(System.IO.Path.Combine(fileDirectory, "about.jpg")).Directory.Name;
                     // Only the folder name is kept, not the full path. A jukebox film counts as
                     // present if any share has a folder with the same name, wherever it sits.
                     shareFiles.Push(filmDirName);
@@ -429,8 +428,7 @@ namespace QuanoLor
                 Stack<string> jukeFiles = cJukeboxUtilities.GetDirectories(jukebox.JukeboxPath, "about.jpg");
                 foreach (string fileDirectory in jukeFiles)
                 {
-                    string path = fileDirectory;
-                    string filmDirName = new System.IO.FileInfo(System.IO.Path.Combine(path, "about.jpg")).Directory.Name;
+                    string filmDirName = new System.IO.FileInfo(System.IO.Path.Combine(fileDirectory, "about.jpg")).Directory.Name;
                     //see if Jukebox File exists in Shares
                     if (!shareFiles.Contains(filmDirName))
                     {
@@ -447,13 +445,12 @@ namespace QuanoLor
             lvOutput.Items.Clear();
             foreach (cOrphanedFilm orphan in orphaned)
             {
-                cOrphanedFilm movie = orphan;
                 // The column order matters to cmdDeleteMovie_Click: 0 is the folder name, 1 is the
                 // jukebox path, 2 is the JukeboxPlus flag as text. Columns 1 to 3 are zero width,
                 // so only the name shows.
-                ListViewItem newItem = new ListViewItem(movie.FilmDirectoryName);
-                newItem.SubItems.Add(movie.JukeboxPath);
-                newItem.SubItems.Add(movie.JukeboxPlus.ToString());
+                ListViewItem newItem = new ListViewItem(orphan.FilmDirectoryName);
+                newItem.SubItems.Add(orphan.JukeboxPath);
+                newItem.SubItems.Add(orphan.JukeboxPlus.ToString());
                 lvOutput.Items.Add(newItem);
             }
 
@@ -524,8 +521,6 @@ namespace QuanoLor
         private void button2_Click(object sender, EventArgs e)
         {
             bool bluray = false;
-            double dWidth = 0;
-            double dHeight = 0;
             int iFolderWidth = 0;
             int iFolderHeight = 0;
     
