@@ -431,19 +431,19 @@ namespace QuanoLor
 
         }
 
-        public static void FlagAsNewFilm(cFilmXML film, string filmGenre)
+        public static void FlagAsNewFilm(cFilmXML film, string newGenre)
         {
             //We're assuming the film is new...
   
             if (film.Genres.Length > 1)
             {
-                film.Genres = filmGenre + "/" + film.Genres;
+                film.Genres = newGenre + "/" + film.Genres;
                 film.NewFilm = true;
             }
             else
             {
 
-                film.Genres = filmGenre;
+                film.Genres = newGenre;
             }
 
             
@@ -499,15 +499,15 @@ namespace QuanoLor
 
         }
 
-        public static void FlagAsUnWatched(cFilmXML film, string watchedGenre)
+        public static void FlagAsUnWatched(cFilmXML film, string unwatchedGenre)
         {
             if (film.Genres.Length > 1)
             {
-                film.Genres = watchedGenre + "/" + film.Genres;
+                film.Genres = unwatchedGenre + "/" + film.Genres;
             }
             else
             {
-                film.Genres = watchedGenre;
+                film.Genres = unwatchedGenre;
             }
 
         }
@@ -516,7 +516,7 @@ namespace QuanoLor
         /// Watched is only ever set to true here, so a film already marked watched stays watched
         /// and gets no prefix.
         /// </summary>
-        public static void FlagAsUnwatched(cFilmXML film, string watchedGenre, string destinationDir)
+        public static void FlagAsUnwatched(cFilmXML film, string unwatchedGenre, string destinationDir)
         {
             DirectoryInfo dirinfo = new DirectoryInfo(destinationDir);
             FileInfo[] files = dirinfo.GetFiles("*.t");
@@ -532,11 +532,11 @@ namespace QuanoLor
 
                 if (film.Genres.Length > 1)
                 {
-                    film.Genres = watchedGenre + "/" + film.Genres;
+                    film.Genres = unwatchedGenre + "/" + film.Genres;
                 }
                 else
                 {
-                    film.Genres = watchedGenre;
+                    film.Genres = unwatchedGenre;
                 }
 
             }

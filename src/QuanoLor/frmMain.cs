@@ -312,7 +312,7 @@ namespace QuanoLor
             bool setUnwatchedGenre = false;
             bool setNewMovie = false;
             string unwatchedGenre = "";
-            int numberOfCleanDays = 0;
+            int newFilmDays = 0;
             string newMovieGenre = "";
             DateTime dtNow = System.DateTime.Now;
 
@@ -320,7 +320,7 @@ namespace QuanoLor
             {
                 if (numDays.Value > 0)
                 {
-                    numberOfCleanDays = Convert.ToInt16(numDays.Value);
+                    newFilmDays = Convert.ToInt16(numDays.Value);
                     newMovieGenre = JukeBoxXMLRoutines.GetNewGenre();
                     // As in StartProcessing, the genre needs at least two characters here. numDays
                     // is read from the form control, not from the saved setting.
@@ -375,10 +375,10 @@ namespace QuanoLor
                         //get the creation date of the film
                         dtFilmCreated = System.IO.File.GetCreationTime(System.IO.Path.Combine(path, "about.jpg"));
 
-                        // This uses a strict "less than" on whole days. With numberOfCleanDays =
+                        // This uses a strict "less than" on whole days. With newFilmDays =
                         // 14, a film aged 13 days 23 hours gives 13 and is flagged new, while one
                         // aged exactly 14 days counts as old.
-                        if ((dtNow - dtFilmCreated).Days < numberOfCleanDays)
+                        if ((dtNow - dtFilmCreated).Days < newFilmDays)
                         {
                             //film is new, add it to the genre and add jpg
                             cJukeboxUtilities.FlagAsNewFilm(film, newMovieGenre);
@@ -420,7 +420,7 @@ namespace QuanoLor
                 }
             }
 
-            //2. load up list of all m8uljb files in Jukebox
+            //2. load up list of all about.jpg files in Jukebox
             List<cOrphanedFilm> orphaned = new List<cOrphanedFilm>();
 
             foreach (cJukeboxLocation jukebox in jukeboxes)
