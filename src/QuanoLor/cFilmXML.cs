@@ -28,9 +28,7 @@ namespace QuanoLor
         {
             get
             {
-                string filmDir = (new FileInfo(this.XMLPathAndName)).Directory.Name;
-
-                return filmDir;
+                return new FileInfo(this.XMLPathAndName).Directory.Name;
             }
         }
 
